@@ -6,7 +6,6 @@ using FTD2XX_NET;
 using System.Collections.Generic;
 using System.Security.Permissions;
 using System.Security.AccessControl;
-using Steema.TeeChart.Drawing;
 using Spire.Xls;
 using Steema.TeeChart.Styles;
 
