@@ -55,7 +55,7 @@ namespace LinNOVA.Libraries
             ftdi.Read(data, count, ref count);
             var trame = new SortedDictionary<int, double>();
             for (int i = 0; i + 1 < count; i += 2)
-                trame[i / 2 + 1] = (data[i] | data[i + 1] << 8) * 100.0 / 65535;
+                trame[i / 2 + 1] = (data[i] | data[i + 1] << 8) * 100.0 / ushort.MaxValue;
             Trame = trame;
             Trace.WriteLine(DateTime.Now + " Trame acquise, barrette " + LISTypeRunning + " : " + trame.Count + " pixels");
             return true;
